@@ -1,5 +1,12 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using PDFtoTxt.Helper;
 using PDFtoTxt.PDF;
 using PDFtoTxt.SettingGroupView;
@@ -37,6 +44,58 @@ namespace PDFtoTxt.Tests
                 writer.Write("another machine");
             Assert.False(Active.readDat(path));
             File.Delete(path);
+        }
+
+        [Theory]
+        [InlineData(true, "Could not activate product： Invalid License Key: TEST-KEY")]
+        [InlineData(false, "An error occured. Could not activate the license: ")]
+        public void RegisterShowsWhyTheLicenceServerRefusedAndRegistersNothing(bool serverRuns, string message)
+        {
+            int port = FreePort();
+            if (serverRuns)
+            {
+                new Thread(() => LicenceServer.Program.Main(new[] { port.ToString() })) { IsBackground = true }.Start();
+                SpinWait.SpinUntil(() => IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners().Any(e => e.Port == port), 5000);
+            }
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                form.textBox_code.Text = "TEST-KEY";
+                Assert.StartsWith(message, AnswerMessageBox(form.button_register.PerformClick));
+                Assert.Equal(unregistered, form.Text);
+            }
+            Assert.False(File.Exists(Config.regPath));
+        }
+
+        static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        // Mono's message box blocks until answered: a timer on this thread reads and closes it.
+        static string AnswerMessageBox(Action action)
+        {
+            string text = null;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null)
+                        return;
+                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                action();
+            }
+            return text;
         }
     }
 }
