@@ -6,11 +6,11 @@ namespace PDFtoTxt
     public partial class PDFBrowser : Form
     {
 
-        public PDFBrowser(string finename)
+        public PDFBrowser(string fileName)
         {
             InitializeComponent();
             // The viewer exists only after InitializeComponent, so loading must come after it.
-            this.radPdfViewer1.LoadDocument(finename);
+            this.radPdfViewer1.LoadDocument(fileName);
        }
 
         void PDFBrowser_FormClosed(object sender, FormClosedEventArgs e)
