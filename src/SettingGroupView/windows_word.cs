@@ -31,10 +31,10 @@ namespace PDFtoTxt.SettingGroupView
         private void UpDataWindowswordUILanguage()
         {
             ResourceManager resources = new ResourceManager(typeof(windows_word));
-            this.UpDataPageRangeFormMenuLanguage(resources);
+            this.UpDataWordFormatMenuLanguage(resources);
         }
 
-        private void UpDataPageRangeFormMenuLanguage(ResourceManager rm)
+        private void UpDataWordFormatMenuLanguage(ResourceManager rm)
         {
             this.radRadioButton_toDocx.Text = rm.GetString("Form_docx");
             this.radRadioButton_toDoc.Text = rm.GetString("Form_doc");
